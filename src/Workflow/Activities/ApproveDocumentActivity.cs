@@ -1,0 +1,21 @@
+using System;
+using System.Workflow.Activities;
+using MIBERA.Workflow.DocumentBase;
+
+namespace MIBERA.Workflow.Activities
+{
+    // Waits for the holder's approve event; then the document it carries is Approved.
+    public class ApproveDocumentActivity : HandleExternalEventActivity
+    {
+        public string ActionTitle { get; set; }
+
+        public IDocument Document { get; set; }
+
+        protected override void OnInvoked(EventArgs e)
+        {
+            Document = ((DocumentEventArgs)e).Document;
+            Document.Status = DocumentStatus.Approved;
+            Document.History.Add(ActionTitle + " by " + Document.Holder);
+        }
+    }
+}
