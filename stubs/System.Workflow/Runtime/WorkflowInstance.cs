@@ -55,7 +55,6 @@ namespace System.Workflow.Runtime
             }
             catch (Exception exception)
             {
-                waits.Clear();
                 runtime.OnTerminated(this, exception);
             }
         }
