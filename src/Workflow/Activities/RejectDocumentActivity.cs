@@ -14,8 +14,7 @@ namespace MIBERA.Workflow.Activities
         protected override void OnInvoked(EventArgs e)
         {
             Document = ((DocumentEventArgs)e).Document;
-            Document.Status = DocumentStatus.Rejected;
-            Document.History.Add(ActionTitle + " by " + Document.Holder);
+            Document.Act(DocumentStatus.Rejected, ActionTitle);
         }
     }
 }

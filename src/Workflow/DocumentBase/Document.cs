@@ -30,5 +30,12 @@ namespace MIBERA.Workflow.DocumentBase
             HolderMayEdit = mayEdit;
             History.Add("sent to " + userName + " <" + email + ">" + (mayEdit ? " (may edit)" : ""));
         }
+
+        // The holder's decision, such as Approve, recorded with who made it.
+        public void Act(DocumentStatus status, string actionTitle)
+        {
+            Status = status;
+            History.Add(actionTitle + " by " + Holder);
+        }
     }
 }

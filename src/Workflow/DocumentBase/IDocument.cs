@@ -18,5 +18,7 @@ namespace MIBERA.Workflow.DocumentBase
         List<string> History { get; }
 
         void SendTo(string userName, string email, bool mayEdit);
+
+        void Act(DocumentStatus status, string actionTitle);
     }
 }
